@@ -33,7 +33,7 @@ namespace EvriTor.Tests
             using (FormDriver driver = new FormDriver())
             {
                 string shown = null;
-                FormDriver.WhenDialogOpens(driver.Form, delegate (Form box)
+                FormDriver.WhenDialogOpens(delegate (Form box)
                 {
                     shown = "";
                     foreach (Control control in box.Controls)

@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -29,13 +32,38 @@ namespace EvriTor.Tests
             typeof(global::EvriTor.EvriTor).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form, new object[] { Form, EventArgs.Empty });
         }
 
+        // A row as Add Photos lists it: name, directory, original size, compressed size, status.
+        public void AddRow(string file)
+        {
+            Get<ListView>("fileList").Items.Add(new ListViewItem(new string[] { Path.GetFileName(file), Path.GetDirectoryName(file), "", "n/a", "ready" }));
+        }
+
+        // A noisy photo saved at full quality, so that quality 50 makes it smaller.
+        public static string MakePhoto(string folder, string name)
+        {
+            string file = Path.Combine(folder, name);
+            Random random = new Random(name.GetHashCode());
+            using (Bitmap bitmap = new Bitmap(64, 48))
+            {
+                for (int x = 0; x < bitmap.Width; x++)
+                    for (int y = 0; y < bitmap.Height; y++)
+                        bitmap.SetPixel(x, y, Color.FromArgb(random.Next(256), random.Next(256), random.Next(256)));
+                EncoderParameters parameters = new EncoderParameters(1);
+                parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, 100L);
+                foreach (ImageCodecInfo codec in ImageCodecInfo.GetImageEncoders())
+                    if (codec.MimeType == "image/jpeg")
+                        bitmap.Save(file, codec, parameters);
+            }
+            return file;
+        }
+
         public bool IsActivated
         {
             get { return Get<evviLio.ITGAS>("itgas").IsActivated; }
         }
 
-        // Runs the action once the next modal form is open (on this thread or another), then closes it.
-        public static void WhenDialogOpens(Form owner, Action<Form> action)
+        // Hands the next dialog that opens, on this thread or another, to the action, which closes it.
+        public static void WhenDialogOpens(Action<Form> action)
         {
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -43,7 +71,7 @@ namespace EvriTor.Tests
             {
                 foreach (Form open in Application.OpenForms)
                 {
-                    if (open != owner && open.Visible)
+                    if (!(open is global::EvriTor.EvriTor) && open.Visible)
                     {
                         timer.Stop();
                         action(open);

@@ -151,7 +151,7 @@ namespace EvriTor
             EncoderParameters parameters = new EncoderParameters(1);
             parameters.Param[0] = myEnc;
 
-            Image img = Image.FromFile(fileList.SelectedItems[0].SubItems[1].Text + '\\' + fileList.SelectedItems[0].SubItems[0].Text);
+            Image img = Image.FromFile(fileList.SelectedItems[0].SubItems[1].Text + Path.DirectorySeparatorChar + fileList.SelectedItems[0].SubItems[0].Text);
 
             String tempFilePrev = tempFile;
             tempFile = Path.GetTempFileName();
@@ -160,7 +160,7 @@ namespace EvriTor
             Image img2 = previewBox.Image;
             previewBox.Image = Image.FromFile(tempFile);
             FileInfo finfo1 = new FileInfo(tempFile);
-            FileInfo finfo2 = new FileInfo(fileList.SelectedItems[0].SubItems[1].Text + '\\' + fileList.SelectedItems[0].SubItems[0].Text);
+            FileInfo finfo2 = new FileInfo(fileList.SelectedItems[0].SubItems[1].Text + Path.DirectorySeparatorChar + fileList.SelectedItems[0].SubItems[0].Text);
             labelCompressed.Text = "Compressed Size: " + Math.Round(finfo1.Length / 1024.0 / 1024, 2) + " MB (" + Math.Round(finfo1.Length * 100 / (decimal)finfo2.Length) + "%)";
 
             if (File.Exists(tempFilePrev))
@@ -180,7 +180,8 @@ namespace EvriTor
                 File.Copy(tempFile, "preview.jpg", true);
 
                 Process process = new Process();
-                process.StartInfo.FileName = "preview.jpg";
+                process.StartInfo.FileName = "explorer.exe";
+                process.StartInfo.Arguments = "preview.jpg";
                 process.Start();
             }
         }
@@ -311,7 +312,7 @@ namespace EvriTor
             }
             else
             {
-                return fileList.Items[index].SubItems[1].Text + '\\' + fileList.Items[index].SubItems[0].Text;
+                return fileList.Items[index].SubItems[1].Text + Path.DirectorySeparatorChar + fileList.Items[index].SubItems[0].Text;
             }
         }
 
@@ -345,7 +346,7 @@ namespace EvriTor
                         
                         Image img = Image.FromFile(getFilePath(i));
 
-                        String newFile = OpenFolderDlg.SelectedPath + '\\' + Path.GetFileName(getFilePath(i));
+                        String newFile = OpenFolderDlg.SelectedPath + Path.DirectorySeparatorChar + Path.GetFileName(getFilePath(i));
                         img.Save(newFile, jpgEncoder, parameters);
                         img.Dispose();
                         FileInfo finfo = new FileInfo(newFile);
