@@ -127,6 +127,30 @@ namespace EvriTor.Tests
         }
 
         [Fact]
+        public void StopCompressingLeavesThePhotosReady()
+        {
+            using (FormDriver driver = new FormDriver())
+            {
+                driver.AddRow(FormDriver.MakePhoto(folder, "a.jpg"));
+                driver.AddRow(FormDriver.MakePhoto(folder, "b.jpg"));
+                string output = Directory.CreateDirectory(Path.Combine(folder, "out")).FullName;
+                driver.Get<FolderBrowserDialog>("OpenFolderDlg").SelectedPath = output;
+
+                driver.Call("btnCompress_Click");
+                Thread worker = driver.Get<Thread>("compressThread");
+                driver.Call("btnCompress_Click");
+                while (worker.IsAlive)
+                    Application.DoEvents();
+
+                ListView list = driver.Get<ListView>("fileList");
+                Assert.Equal(new[] { "ready", "ready" }, new[] { Status(list, 0), Status(list, 1) });
+                Assert.Empty(Directory.GetFiles(output));
+                Assert.Equal("Start Compressing Process", driver.Get<Button>("btnCompress").Text);
+                Assert.True(driver.Get<Button>("btnSelect").Enabled);
+            }
+        }
+
+        [Fact]
         public void RemovePhotosRemovesTheCheckedRows()
         {
             using (FormDriver driver = new FormDriver())
