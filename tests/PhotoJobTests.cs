@@ -18,10 +18,15 @@ namespace EvriTor.Tests
             Directory.Delete(folder, true);
         }
 
-        static void Compress(FormDriver driver, string output)
+        string SelectOutput(FormDriver driver)
         {
-            Directory.CreateDirectory(output);
+            string output = Directory.CreateDirectory(Path.Combine(folder, "out")).FullName;
             driver.Get<FolderBrowserDialog>("OpenFolderDlg").SelectedPath = output;
+            return output;
+        }
+
+        static void Compress(FormDriver driver)
+        {
             driver.Call("btnCompress_Click");
             Stopwatch watch = Stopwatch.StartNew();
             while (!driver.Get<Button>("btnSelect").Enabled && watch.Elapsed.TotalSeconds < 60)
@@ -89,8 +94,8 @@ namespace EvriTor.Tests
                 driver.AddRow(photos[1]);
                 driver.AddRow(broken);
 
-                string output = Path.Combine(folder, "out");
-                Compress(driver, output);
+                string output = SelectOutput(driver);
+                Compress(driver);
 
                 ListView list = driver.Get<ListView>("fileList");
                 Assert.Equal(new[] { "done", "done", "error" }, new[] { Status(list, 0), Status(list, 1), Status(list, 2) });
@@ -117,7 +122,8 @@ namespace EvriTor.Tests
 
                 string message = null;
                 FormDriver.WhenDialogOpens(delegate (Form box) { message = box.Text; box.BeginInvoke(new MethodInvoker(box.Close)); });
-                Compress(driver, Path.Combine(folder, "out"));
+                SelectOutput(driver);
+                Compress(driver);
 
                 ListView list = driver.Get<ListView>("fileList");
                 Assert.Equal("Trial Version Limit", message);
@@ -133,8 +139,7 @@ namespace EvriTor.Tests
             {
                 driver.AddRow(FormDriver.MakePhoto(folder, "a.jpg"));
                 driver.AddRow(FormDriver.MakePhoto(folder, "b.jpg"));
-                string output = Directory.CreateDirectory(Path.Combine(folder, "out")).FullName;
-                driver.Get<FolderBrowserDialog>("OpenFolderDlg").SelectedPath = output;
+                string output = SelectOutput(driver);
 
                 driver.Call("btnCompress_Click");
                 Thread worker = driver.Get<Thread>("compressThread");
