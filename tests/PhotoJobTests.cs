@@ -140,18 +140,20 @@ namespace EvriTor.Tests
                 driver.AddRow(FormDriver.MakePhoto(folder, "a.jpg"));
                 driver.AddRow(FormDriver.MakePhoto(folder, "b.jpg"));
                 string output = SelectOutput(driver);
+                ListView list = driver.Get<ListView>("fileList");
+                list.Items[0].Checked = true;
 
                 driver.Call("btnCompress_Click");
+                Assert.False(driver.Get<Button>("btnRemove").Enabled || driver.Get<ToolStripMenuItem>("MainMenuRemove").Enabled);
                 Thread worker = driver.Get<Thread>("compressThread");
                 driver.Call("btnCompress_Click");
                 while (worker.IsAlive)
                     Application.DoEvents();
 
-                ListView list = driver.Get<ListView>("fileList");
                 Assert.Equal(new[] { "ready", "ready" }, new[] { Status(list, 0), Status(list, 1) });
                 Assert.Empty(Directory.GetFiles(output));
                 Assert.Equal("Start Compressing Process", driver.Get<Button>("btnCompress").Text);
-                Assert.True(driver.Get<Button>("btnSelect").Enabled);
+                Assert.True(driver.Get<Button>("btnSelect").Enabled && driver.Get<Button>("btnRemove").Enabled);
             }
         }
 

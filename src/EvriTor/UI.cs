@@ -192,7 +192,7 @@ namespace EvriTor
             {
                 MainMenuCompress.Text = "Stop Compressing &Process";
                 btnCompress.Text = "Stop Compressing Process";
-                MainMenuSelect.Enabled = btnSelect.Enabled = btnAdd.Enabled = MainMenuAdd.Enabled = trackQuality.Enabled = false;
+                MainMenuSelect.Enabled = btnSelect.Enabled = btnAdd.Enabled = MainMenuAdd.Enabled = trackQuality.Enabled = MainMenuRemove.Enabled = btnRemove.Enabled = false;
 
                 if (compressThread != null && compressThread.IsAlive)
                 {
