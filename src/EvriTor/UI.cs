@@ -344,7 +344,7 @@ namespace EvriTor
                     {
                         setFileState(i, "processing");
                         
-                        Image img = Image.FromFile(getFilePath(i));
+                        Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(getFilePath(i))));
 
                         String newFile = OpenFolderDlg.SelectedPath + Path.DirectorySeparatorChar + Path.GetFileName(getFilePath(i));
                         img.Save(newFile, jpgEncoder, parameters);
