@@ -58,17 +58,17 @@ namespace EvriTor
                     fileAdded[3] = "n/a";
                     fileAdded[4] = "ready";
 
-                    bool fileAlreadyInList = true;
+                    bool fileNotInList = true;
                     for (int j = 0; j < fileList.Items.Count; j++)
                     {
                         if (fileList.Items[j].SubItems[1].Text == fileAdded[1] && fileList.Items[j].SubItems[0].Text == fileAdded[0])
                         {
-                            fileAlreadyInList = false;
+                            fileNotInList = false;
                             alreadyAddedFiles += fileAdded[0] + "\n";
                             break;
                         }
                     }
-                    if (fileAlreadyInList)
+                    if (fileNotInList)
                     {
                         fileList.Items.Add(new ListViewItem(fileAdded));
                     }
